@@ -4,14 +4,14 @@ namespace Проект
 {
     class Department
     {
-        public string Faculty_Name;
+        public string Department_Name;
         public string Code;
         public string Abbreviation;
         public DateTime Date;
         public int Auditory;
-        public Department(string faculty_Name, string code, string abbreviation, DateTime date, int auditory)
+        public Department(string department_Name, string code, string abbreviation, DateTime date, int auditory)
         {
-            Faculty_Name = faculty_Name;
+            Department_Name = department_Name;
             Code = code;
             Abbreviation = abbreviation;
             Date = date;
@@ -19,7 +19,7 @@ namespace Проект
         }
         public void Department_Info()
         {
-            Console.WriteLine("                                             Название кафедры: {0}", Faculty_Name);
+            Console.WriteLine("                                             Название кафедры: {0}", Department_Name);
             Console.WriteLine("                                             Код кафедры: {0}", Code);
             Console.WriteLine("                                             Аббревиатура кафедры: {0}", Abbreviation);
             Console.WriteLine("                                             Дата создания кафедры: {0}", Date);

@@ -197,8 +197,8 @@ namespace Проект
                               "                                                  |  Добавление кафедры  |\n" +
                               "                                                  ************************");
             Console.Write("Введите наименование кафедры: ");
-            string faculty_Name = Console.ReadLine();
-            if (faculty_Name == "")
+            string department_Name = Console.ReadLine();
+            if (department_Name == "")
             {
                 Console.WriteLine("Введена пустая строка!");
                 Thread.Sleep(1300);
@@ -271,7 +271,7 @@ namespace Проект
                 sr.Close();
             }
             Department d1 = departments.Find(department => department.Code == code);
-            Department d2 = departments.Find(department => department.Faculty_Name == faculty_Name);
+            Department d2 = departments.Find(department => department.Department_Name == department_Name);
             if (d1 != null || d2 != null)
             {
                 Console.Clear();
@@ -284,7 +284,7 @@ namespace Проект
             else
             {
                 StreamWriter sw = new StreamWriter("departments.txt", true);
-                sw.WriteLine(faculty_Name);
+                sw.WriteLine(department_Name);
                 sw.WriteLine(code);
                 sw.WriteLine(abbreviation);
                 sw.WriteLine(date);
@@ -343,7 +343,7 @@ namespace Проект
                         StreamWriter sw = new StreamWriter("departments.txt", false);
                         foreach (var department in departments)
                         {
-                            sw.WriteLine(department.Faculty_Name);
+                            sw.WriteLine(department.Department_Name);
                             sw.WriteLine(department.Code);
                             sw.WriteLine(department.Abbreviation);
                             sw.WriteLine(department.Date);
